@@ -13,7 +13,7 @@ public class Direction : MonoBehaviour {
 	private Rect wheelPosition;
 	private Vector2 wheelCenter;
 	private float wheelAngle;
-	private float wheelTempAngle;
+	private float lastTouchAngle;
 	private bool wheelBeingHeld;
 	private int touchId = -1;
 	private Vector2 touchPosition;
@@ -50,22 +50,22 @@ public class Direction : MonoBehaviour {
 			if(Vector2.Distance(touchPosition, wheelCenter) > 20.0f )
 			{
 				if(touchPosition.x > wheelCenter.x)
-					wheelAngle -= angle - wheelTempAngle;
-				else wheelAngle += angle - wheelTempAngle;
+					wheelAngle -= angle - lastTouchAngle;
+				else wheelAngle += angle - lastTouchAngle;
 			}
 			if( wheelAngle > maximumAngle){
 				wheelAngle = maximumAngle;
 			}else if( wheelAngle <-maximumAngle ){
 				wheelAngle = -maximumAngle;
 			}
-			wheelTempAngle = angle;
+			lastTouchAngle = angle;
 				
 		}else{
 			foreach(Touch touch in Input.touches){
 				if(touch.phase == TouchPhase.Began){
 					if(wheelPosition.Contains(new Vector2(touch.position.x, Screen.height - touch.position.y))){
 						wheelBeingHeld = true;
-						wheelTempAngle = Vector2.Angle(  Vector2.up ,  (touch.position - wheelCenter));
+						lastTouchAngle = Vector2.Angle(  Vector2.up ,  (touch.position - wheelCenter));
 						touchId = touch.fingerId;
 					}
 				}
